@@ -146,14 +146,23 @@ namespace eSupport.Tests
 		}
 
 		/// <summary>
-		/// Edits a text field and leaves it, as the Enter and Validating events do on screen.
+		/// Goes into a device field, changes it and leaves it, as a person does with the mouse.
 		/// </summary>
-		public void Edit ( string sField, string sText )
+		public void Edit ( string sField, object value, Action between = null )
 		{
 			Control c = Get<Control> ( sField );
-			Call ( sField + "_Enter", c, EventArgs.Empty );
-			c.Text = sText;
-			Call ( sField + "_Validating", c, new System.ComponentModel.CancelEventArgs() );
+			c.Focus();
+			Application.DoEvents();
+			if ( between != null )
+				between();
+			if ( c is ComboBox )
+				( (ComboBox) c ).SelectedItem = value;
+			else if ( c is CheckBox )
+				( (CheckBox) c ).Checked = (bool) value;
+			else
+				c.Text = (string) value;
+			Get<Control> ( "cboxDevName" ).Focus();
+			Application.DoEvents();
 		}
 
 		/// <summary>
@@ -177,6 +186,27 @@ namespace eSupport.Tests
 			Get<ComboBox> ( "SearchType" ).SelectedIndex = 1;
 			Answer<CustomerSearch> ( delegate ( CustomerSearch f ) { PickRow ( f, sCustomer ); } );
 			Click ( "btnSearch" );
+		}
+
+		/// <summary>
+		/// Adds a device to the shown customer through <<Add New Device>>.
+		/// </summary>
+		public void AddDevice ( string sName )
+		{
+			Answer<addDeviceForm> ( delegate ( addDeviceForm f ) { f.txtBoxDevName.Text = sName; Ok ( f ); } );
+			Choose ( "cboxDevName", 0 );
+		}
+
+		/// <summary>
+		/// Goes into a combo box and chooses an item by its index.
+		/// </summary>
+		public void Choose ( string sBox, int iIndex )
+		{
+			ComboBox cb = Get<ComboBox> ( sBox );
+			cb.Focus();
+			Application.DoEvents();
+			cb.SelectedIndex = iIndex;
+			Application.DoEvents();
 		}
 
 		public static void PickRow ( CustomerSearch f, string sCustomer )
@@ -221,6 +251,7 @@ namespace eSupport.Tests
 			foreach ( Form f in Application.OpenForms.Cast<Form>().ToArray() )
 				f.Dispose();
 			timer.Dispose();
+			Assert.DoesNotContain ( Messages, m => m.StartsWith ( "unanswered" ) );
 		}
 	}
 }
