@@ -169,7 +169,7 @@ namespace eSupport
             this.dtAvExpiration.Name = "dtAvExpiration";
             this.dtAvExpiration.Size = new System.Drawing.Size(200, 20);
             this.dtAvExpiration.TabIndex = 9;
-            this.dtAvExpiration.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtAvExpiration.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             // 
             // label8
             // 

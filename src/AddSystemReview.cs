@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
@@ -14,6 +15,9 @@ namespace eSupport
         public AddSystemReview()
         {
             InitializeComponent();
+            // the general date format, in which SystemReview hands over the last review's AV expiration as text
+            DateTimeFormatInfo dtfi = CultureInfo.CurrentCulture.DateTimeFormat;
+            dtAvExpiration.CustomFormat = dtfi.ShortDatePattern + " " + dtfi.LongTimePattern;
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -20,7 +20,7 @@ namespace eSupport.Tests
 		public eSupportForm Form;
 		public List<string> Messages = new List<string>();
 		public DialogResult MessageAnswer = DialogResult.OK;
-		private Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
+		private Queue<KeyValuePair<Type, Action<Form>>> answers = new Queue<KeyValuePair<Type, Action<Form>>>();
 		private Timer timer = new Timer();
 		private Form waiting;
 		private DateTime waitingSince;
@@ -61,12 +61,7 @@ namespace eSupport.Tests
 		/// </summary>
 		public void Answer<T> ( Action<T> act ) where T : Form
 		{
-			answers.Enqueue ( delegate ( Form f ) {
-				if ( ! ( f is T ) )
-					return false;
-				act ( (T) f );
-				return true;
-			} );
+			answers.Enqueue ( new KeyValuePair<Type, Action<Form>> ( typeof(T), delegate ( Form f ) { act ( (T) f ); } ) );
 		}
 
 		public static void Ok ( Form f )
@@ -82,8 +77,14 @@ namespace eSupport.Tests
 				if ( f.GetType().Name == "MessageBoxForm" ) {
 					Messages.Add ( (string) Get ( f, "msgbox_text" ) );
 					f.DialogResult = MessageAnswer;
-				} else if ( answers.Count > 0 && answers.Peek() ( f ) ) {
-					answers.Dequeue();
+				} else if ( answers.Count > 0 && answers.Peek().Key.IsInstanceOfType ( f ) ) {
+					// a timer does not tick again while its Tick runs: a dialog that act opens needs another
+					using ( Timer nested = new Timer() ) {
+						nested.Interval = 50;
+						nested.Tick += delegate { answer(); };
+						nested.Start();
+						answers.Dequeue().Value ( f );
+					}
 				} else if ( f != waiting ) {
 					waiting = f;
 					waitingSince = DateTime.Now;
