@@ -38,7 +38,8 @@ namespace eSupport.Tests
 
 		private static string started()
 		{
-			Desk.Wait ( 300 );
+			for ( int i = 0; i < 50 && ! File.Exists ( sDir + "/started" ); i++ )
+				Desk.Wait ( 100 );
 			return File.ReadAllText ( sDir + "/started" ).Trim();
 		}
 
