@@ -26,6 +26,13 @@ namespace eSupport.Tests
 				rtb.Text = "Call Bob or Alice";
 				desk.Click ( "btnCustSave" );
 				Assert.Equal ( "Call Bob or Alice|2", Desk.Sql ( "SELECT comments, comments_rev FROM dev_test.eSupport_custinfo WHERE sitekey = 1001" ) );
+
+				// a customer without saved comments shows none, and saves only its own
+				desk.Search ( "acme", "Acme Tools" );
+				Assert.Equal ( "", rtb.Text );
+				rtb.Text = "Call Carol";
+				desk.Click ( "btnCustSave" );
+				Assert.Equal ( "Call Carol|1", Desk.Sql ( "SELECT comments, comments_rev FROM dev_test.eSupport_custinfo WHERE sitekey = 1002" ) );
 			}
 		}
 

@@ -2046,6 +2046,7 @@ namespace eSupport
 					bNewCustComments = false;
 
 				} else {
+					rtbCustComments.Text = "";
 					bNewCustComments = true;
 				}
 			}catch(SqlException e){
