@@ -104,13 +104,16 @@ namespace eSupport.Tests
 				desk.Search ( "acme", "Acme Packaging" );
 				desk.AddDevice ( "Router" );
 				ComboBox logins = desk.Get<ComboBox> ( "cboxDevLogin" );
+				char cMask = '\0';
 				desk.Answer<addLoginForm> ( delegate ( addLoginForm f ) {
 					f.txtboxLogin.Text = "admin";
 					f.txtboxPassword.Text = "pw1";
+					cMask = f.txtboxPassword.PasswordChar;
 					f.cbDefault.Checked = true;
 					Desk.Ok ( f );
 				} );
 				desk.Choose ( "cboxDevLogin", 0 );
+				Assert.Equal ( '*', cMask );
 				desk.Answer<addLoginForm> ( delegate ( addLoginForm f ) { f.txtboxLogin.Text = "guest"; f.txtboxPassword.Text = "pw2"; Desk.Ok ( f ); } );
 				desk.Click ( "menuLoginAdd" );
 				Assert.Equal ( "guest", logins.Text );

@@ -50,6 +50,7 @@ namespace eSupport
 			// 
 			this.txtboxPassword.Location = new System.Drawing.Point(80, 38);
 			this.txtboxPassword.Name = "txtboxPassword";
+			this.txtboxPassword.PasswordChar = '*';
 			this.txtboxPassword.Size = new System.Drawing.Size(200, 20);
 			this.txtboxPassword.TabIndex = 1;
 			// 
