@@ -1963,19 +1963,19 @@ namespace eSupport
 
 		private void cboxContact_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			Binding PhoneBinding;
-			PhoneBinding = this.txtBoxContactEmail.DataBindings["Text"];
+			Binding EmailBinding;
+			EmailBinding = this.txtBoxContactEmail.DataBindings["Text"];
 			BindingManagerBase EmailManager;
-			EmailManager = PhoneBinding.BindingManagerBase;
+			EmailManager = EmailBinding.BindingManagerBase;
 			EmailManager.Position = cboxContact.SelectedIndex ;
-			DataRowView PhoneCurrent = (DataRowView) EmailManager.Current;
+			DataRowView ContactCurrent = (DataRowView) EmailManager.Current;
 
-			txtBoxContactAddress.Text = PhoneCurrent["address1"].ToString();
-			if ( PhoneCurrent["address2"].ToString().Length >  0 )
-				txtBoxContactAddress.Text += " / " + PhoneCurrent["address2"].ToString();
-			txtBoxContactAddress.Text += ", " + PhoneCurrent["address5"].ToString() + "  "
-			                               + PhoneCurrent["address6"].ToString() + " "
-			                               + PhoneCurrent["address7"].ToString() ;
+			txtBoxContactAddress.Text = ContactCurrent["address1"].ToString();
+			if ( ContactCurrent["address2"].ToString().Length >  0 )
+				txtBoxContactAddress.Text += " / " + ContactCurrent["address2"].ToString();
+			txtBoxContactAddress.Text += ", " + ContactCurrent["address5"].ToString() + "  "
+			                               + ContactCurrent["address6"].ToString() + " "
+			                               + ContactCurrent["address7"].ToString() ;
 
 			return;
 		}
