@@ -3058,9 +3058,9 @@ namespace eSupport
 			btnDevSave.Visible	= false;
 			btnDevDiscard.Visible = false;
 			try {
-				string sPasswd = dev["default_login"].ToString() ;
-				if ( ! String.IsNullOrEmpty ( sPasswd ) ) {
-					sgblDefaultLogin = sPasswd.TrimEnd();
+				string sDefaultLogin = dev["default_login"].ToString() ;
+				if ( ! String.IsNullOrEmpty ( sDefaultLogin ) ) {
+					sgblDefaultLogin = sDefaultLogin.TrimEnd();
 				}
 			} catch {
 				sgblDefaultLogin = "";
