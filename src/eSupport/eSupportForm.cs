@@ -1681,8 +1681,7 @@ namespace eSupport
 			}
 
 
-			String temp = searchForm1.CustomerName ;
-			Console.WriteLine ( "After form show " + temp + "<<<"  );
+			Console.WriteLine ( "After form show " + searchForm1.CustomerName + "<<<"  );
 			
 			DataRowView selRow;
 			selRow = searchForm1.CurrentDataRow ;
@@ -3318,8 +3317,7 @@ namespace eSupport
 			Process proc1 = new Process();
 
 			try {
-				string sTempFile = sOptBrowser.Trim() ; 
-				proc1.StartInfo.FileName = sTempFile ;
+				proc1.StartInfo.FileName = sOptBrowser.Trim() ;
 				string sParams = this.cboxDevProtocol.Text + "://"
 				                 + this.txtboxDevHostname.Text.Trim();
 				if ( this.txtboxDevPort.Text.Trim().Length > 0 )
@@ -3480,10 +3478,8 @@ namespace eSupport
 			sw.WriteLine("authentication level:i:0");
 			sw.WriteLine("username:s:" + this.cboxDevLogin.Text.Trim()) ;
 			if ( this.txtboxDevPasswd.Text.Trim().Length > 0 && this.cboxDevLogin.Text.Trim().Length > 0 && this.chkboxLogin.Checked ) {
-				string str = "";
 				try {
-					str = API_Encrypt.EncryptPasswd ( this.txtboxDevPasswd.Text.Trim() ) ;
-					sw.WriteLine ( "password 51:b:" + str );
+					sw.WriteLine ( "password 51:b:" + API_Encrypt.EncryptPasswd ( this.txtboxDevPasswd.Text.Trim() ) );
 				}catch{
 				}
 			}
@@ -3522,10 +3518,8 @@ namespace eSupport
 			Process proc1 = new Process();
 
 			try {
-				string sTempFile = "mstsc.exe";
-				proc1.StartInfo.FileName = sTempFile ;
-					string sParams = "\"" + rdpFileName + "\"";
-				proc1.StartInfo.Arguments = sParams;
+				proc1.StartInfo.FileName = "mstsc.exe" ;
+				proc1.StartInfo.Arguments = "\"" + rdpFileName + "\"";
 				proc1.Start();
 			}catch(System.ComponentModel.Win32Exception ex){
 				if (ex.NativeErrorCode == 2) {
@@ -3550,8 +3544,7 @@ namespace eSupport
 			Process proc1 = new Process();
 			
 			try {
-				string sTempFile = "telnet"; 
-				proc1.StartInfo.FileName = sTempFile ;
+				proc1.StartInfo.FileName = "telnet" ;
 				string sParams = this.txtboxDevHostname.Text.Trim();
 				if ( this.txtboxDevPort.Text.Trim().Length > 0 )
 					sParams += " " + this.txtboxDevPort.Text.Trim();
