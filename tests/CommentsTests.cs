@@ -65,6 +65,12 @@ namespace eSupport.Tests
 				desk.Click ( "btnCustSave" );
 				Assert.Equal ( "theirs only|4", Desk.Sql ( "SELECT comments, comments_rev FROM dev_test.eSupport_custinfo" ) );
 				Assert.Equal ( "theirs only", rtb.Text );
+
+				// comments that someone else deleted are saved anew
+				Desk.Sql ( "DELETE FROM dev_test.eSupport_custinfo" );
+				rtb.Text = "mine after all";
+				desk.Click ( "btnCustSave" );
+				Assert.Equal ( "mine after all|1", Desk.Sql ( "SELECT comments, comments_rev FROM dev_test.eSupport_custinfo" ) );
 			}
 		}
 	}

@@ -93,6 +93,10 @@ namespace eSupport.Tests
 				desk.Edit ( "txtboxDevHostname", "lost.local", delegate { Desk.Sql ( "UPDATE dev_test.eSupport_devinfo SET hostname = 'd.local'" ); } );
 				Assert.Equal ( "d.local", Desk.Sql ( "SELECT hostname FROM dev_test.eSupport_devinfo" ) );
 				Assert.Equal ( "d.local", desk.Get<TextBox> ( "txtboxDevHostname" ).Text );
+
+				// a device that someone else deleted is told as such
+				desk.Edit ( "txtboxDevHostname", "gone.local", delegate { Desk.Sql ( "DELETE FROM dev_test.eSupport_devinfo" ); } );
+				Assert.Equal ( new[] { "Apparently this device has been delete by someone else." }, desk.Messages );
 			}
 		}
 

@@ -2213,7 +2213,7 @@ namespace eSupport
 					} else
 						myConnection.Open();
 					string sqlSelect;
-					sqlSelect = "SELECT COUNT(*) FROM " + sTable + " WHERE " + sKey;
+					sqlSelect = "SELECT 1 FROM " + sTable + " WHERE " + sKey;
 					
 					SqlCommand sqlCmd3 = new SqlCommand ( sqlSelect, myConnection );
 					SqlDataReader reader = sqlCmd3.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
@@ -2957,7 +2957,7 @@ namespace eSupport
 						myConnection.Open();
 
 					String sqlSelect;
-					sqlSelect = "SELECT COUNT(*) FROM " + sTable + " WHERE " + sKey ;
+					sqlSelect = "SELECT 1 FROM " + sTable + " WHERE " + sKey ;
 
 					SqlCommand sqlCmd3 = new SqlCommand ( sqlSelect, myConnection );
 					SqlDataReader reader = sqlCmd3.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
