@@ -66,6 +66,20 @@ namespace eSupport.Tests
 				Assert.Contains ( "administrative session:i:1", lines );
 				Assert.Matches ( "^password 51:b:([0-9A-F]{2})+$", Array.Find ( lines, l => l.StartsWith ( "password" ) ) );
 				Assert.Equal ( "Acme Packaging", desk.Get<ComboBox> ( "cbLast20" ).Items[0] );
+
+				// a credential that cannot be stored leaves no .rdp file behind
+				desk.Answer<OptionsRDPForm> ( delegate ( OptionsRDPForm f ) { f.WindowsCredentialManager = true; Desk.Ok ( f ); } );
+				desk.Click ( "menuOptionsRDP" );
+				Assert.ThrowsAny<Exception> ( delegate { desk.Click ( "btnConnect" ); } );
+				Assert.False ( File.Exists ( sRdp ) );
+
+				// without mstsc.exe the user is told, and the .rdp file does not stay either
+				desk.Answer<OptionsRDPForm> ( delegate ( OptionsRDPForm f ) { f.WindowsCredentialManager = false; Desk.Ok ( f ); } );
+				desk.Click ( "menuOptionsRDP" );
+				File.Delete ( sDir + "/bin/mstsc.exe" );
+				desk.Click ( "btnConnect" );
+				Assert.Equal ( new[] { "Unable to start mstsc (RDP), Program not found" }, desk.Messages );
+				Assert.False ( File.Exists ( sRdp ) );
 			}
 		}
 

@@ -3485,7 +3485,13 @@ namespace eSupport
 			}
 			if ( this.bOptRDPUseWindowsCredentialManager ) {
 				sw.WriteLine("enablecredsspsupport:i:1");
-				AddDomainUserCredential("TERMSRV/"+strTemp,cboxDevLogin.Text.Trim(),txtboxDevPasswd.Text.Trim());
+				try {
+					AddDomainUserCredential("TERMSRV/"+strTemp,cboxDevLogin.Text.Trim(),txtboxDevPasswd.Text.Trim());
+				}catch{
+					sw.Close();
+					File.Delete ( rdpFileName );
+					throw;
+				}
 			}
 			
 			sw.WriteLine("domain:s:");
@@ -3521,6 +3527,7 @@ namespace eSupport
 				proc1.StartInfo.FileName = "mstsc.exe" ;
 				proc1.StartInfo.Arguments = "\"" + rdpFileName + "\"";
 				proc1.Start();
+				proc1.WaitForInputIdle();
 			}catch(System.ComponentModel.Win32Exception ex){
 				if (ex.NativeErrorCode == 2) {
 					Console.WriteLine( ex.Message + ". Check the path." );
@@ -3532,7 +3539,6 @@ namespace eSupport
 					MessageBox.Show ( "Unable to start mstsc (RDP), Error=" + ex.Message );
 				}
 			}
-			proc1.WaitForInputIdle();
 			File.Delete ( rdpFileName );
 
 			
@@ -4581,6 +4587,7 @@ namespace eSupport
 			cred.credentialBlob = Marshal.StringToCoTaskMemUni(password);
 
 			bool written = eSupportForm.CredWrite(ref cred, 0);
+			Marshal.FreeCoTaskMem(cred.credentialBlob);
 			if (!written)
 			{
 				throw new System.ComponentModel.Win32Exception(Marshal.GetLastWin32Error());
