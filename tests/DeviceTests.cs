@@ -26,6 +26,14 @@ namespace eSupport.Tests
 				desk.Click ( "menuDeviceAdd" );
 				Assert.Equal ( new[] { "Devicename already exists." }, desk.Messages );
 
+				// renaming to a name that another device has fails, and says so
+				Desk.Sql ( "INSERT INTO dev_test.eSupport_devinfo (sitekey, name) VALUES (1001, 'Switch')" );
+				desk.Answer<addDeviceForm> ( delegate ( addDeviceForm f ) { f.txtBoxDevName.Text = "Switch"; Desk.Ok ( f ); } );
+				key ( desk, "cboxDevName", Keys.F2 );
+				Assert.StartsWith ( "Unable to rename device", desk.Messages[1] );
+				Desk.Sql ( "DELETE FROM dev_test.eSupport_devinfo WHERE name = 'Switch'" );
+				desk.Choose ( "cboxDevName", 1 );
+
 				desk.Answer<addDeviceForm> ( delegate ( addDeviceForm f ) { f.txtBoxDevName.Text = "Gateway"; Desk.Ok ( f ); } );
 				key ( desk, "cboxDevName", Keys.F2 );
 				Assert.Equal ( "Gateway", desk.Get<ComboBox> ( "cboxDevName" ).Text );
@@ -33,7 +41,7 @@ namespace eSupport.Tests
 
 				Desk.Sql ( "INSERT INTO dev_test.eSupport_devlogin (sitekey, devicekey, login) SELECT 1001, devicekey, 'admin' FROM dev_test.eSupport_devinfo" );
 				key ( desk, "cboxDevName", Keys.Delete );
-				Assert.Equal ( "Delete device Gateway ?", desk.Messages[1] );
+				Assert.Equal ( "Delete device Gateway ?", desk.Messages[2] );
 				Assert.Equal ( "0|0", Desk.Sql ( "SELECT (SELECT count(*) FROM dev_test.eSupport_devinfo), (SELECT count(*) FROM dev_test.eSupport_devlogin)" ) );
 				Assert.Equal ( new[] { "<<Add New Device>>" }, Desk.Items ( desk.Get<ComboBox> ( "cboxDevName" ) ) );
 			}

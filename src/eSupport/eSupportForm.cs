@@ -2399,7 +2399,8 @@ namespace eSupport
 				myConnection.Open();
 				try {
 					sqlCmd.ExecuteNonQuery();
-				} catch ( SqlException ) {
+				} catch ( SqlException e ) {
+					MessageBox.Show ( "Unable to rename device, error=" + e.Number + " " + e.Message );
 				}
 				myConnection.Close();
 
@@ -2455,8 +2456,9 @@ namespace eSupport
 						sDeviceOrigValue = sgblDefaultLogin;
 						updateDevice ( "default_login", devName, cboxDevName.Items[cboxDevName.SelectedIndex].ToString() );
 					}
-				} catch ( SqlException  ) {
+				} catch ( SqlException e ) {
 					myConnection.Close();
+					MessageBox.Show ( "Unable to rename login, error=" + e.Number + " " + e.Message );
 				}
 
 			getLoginInfo();
@@ -3736,6 +3738,7 @@ namespace eSupport
 					testConnection.Close();
 					
 				}catch(SqlException err1){
+					testConnection.Close();
 					lsf.Close();
 					bLoggedIn = false;
 					bRememberPassword = false;
@@ -4308,6 +4311,7 @@ namespace eSupport
 					return;
 				}
 			}catch ( SqlException e ){
+				myConnection.Close();
 				MessageBox.Show ( "Error saving options: err=" + e.Number   + " "  + e.ToString());
 				return ;
 			}
