@@ -1837,7 +1837,7 @@ namespace eSupport
 			string  sqlCommand2 = "SELECT "
 			                      + "dtLastReview, Active, dtAVExpiration "
 			                      + " FROM "
-			                      + "dev_test.eSupport_SystemReview "
+			                      + ( cbDataBase.SelectedIndex == 0 ? "Jane_Doe." : sgblTablePrefix ) + "eSupport_SystemReview "
 			                      + " WHERE "
 			                      + "sitekey = @sitekey AND Active = '1'";
 			
