@@ -104,6 +104,7 @@ namespace eSupport
             {
                 System.Console.WriteLine("Aborted");
             }
+            f.Dispose();
         }
     }
 }

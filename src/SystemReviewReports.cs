@@ -41,9 +41,10 @@ namespace eSupport
                 sqlReader.Close();
                 myConnection.Close();
             }
-            catch (SqlException)
+            catch (SqlException ex)
             {
                 myConnection.Close();
+                MessageBox.Show("Unable to read the report: " + ex.Message);
             }
             dataGrid.ClearSelection();
             lblCount.Text = "Total Count = " + dataGrid.RowCount;

@@ -23,7 +23,8 @@ namespace eSupport.Tests
 
 				// no review yet: the window opens Add Review itself
 				string sFirst = null, sFilled = null, sSecond = null;
-				desk.Answer<AddSystemReview> ( delegate ( AddSystemReview f ) { f.tbComments.Text = "First look"; f.cbBDC.Checked = true; Desk.Ok ( f ); } );
+				AddSystemReview added = null;
+				desk.Answer<AddSystemReview> ( delegate ( AddSystemReview f ) { added = f; f.tbComments.Text = "First look"; f.cbBDC.Checked = true; Desk.Ok ( f ); } );
 				desk.Answer<SystemReview> ( delegate ( SystemReview f ) {
 					sFirst = grid ( f ).Rows.Count + " " + grid ( f ).Rows[0].Cells[1].Value;
 					Button add = f.Controls.OfType<Button>().First();
@@ -42,6 +43,7 @@ namespace eSupport.Tests
 				Assert.Equal ( "1 jsmith", sFirst );
 				Assert.Equal ( "First look True", sFilled );
 				Assert.Equal ( "2 Second look", sSecond );
+				Assert.True ( added.IsDisposed );
 				Assert.Equal ( "First look|f\nSecond look|t", Desk.Sql ( "SELECT Comments, Active FROM dev_test.eSupport_SystemReview "
 					+ "WHERE sitekey = 1002 AND ReviewedBy = 'jsmith' ORDER BY dtLastReview" ) );
 				desk.Click ( "menuRefresh" );
@@ -97,6 +99,13 @@ namespace eSupport.Tests
 				Application.DoEvents();
 				desk.Click ( "menuReportsAVExpiration" );
 				Assert.Equal ( 4, desk.Get<SystemReviewReports> ( "formReport" ).dataGrid.SortedColumn.Index );
+
+				// a database that cannot be reached is told, not shown as no customers
+				desk.Get<SystemReviewReports> ( "formReport" ).Close();
+				Application.DoEvents();
+				desk.Get<System.Data.SqlClient.SqlConnection> ( "myConnection" ).ConnectionString = "data source=127.0.0.1,1;Connect Timeout=1";
+				desk.Click ( "menuReportsLastReview" );
+				Assert.Single ( desk.Messages );
 			}
 		}
 	}
