@@ -47,7 +47,9 @@ namespace eSupport
             try
             {
                 myConnection.Open();
+                sCommand.Transaction = myConnection.BeginTransaction();
                 sCommand.ExecuteNonQuery();
+                sCommand.Transaction.Commit();
                 myConnection.Close();
                 this.DialogResult = DialogResult.OK;
             }

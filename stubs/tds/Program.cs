@@ -141,6 +141,8 @@ class Session
 					Batch(msg);
 				else if (type == 0x03)
 					Rpc(msg);
+				else if (type == 0x0E)
+					Transaction(msg);
 				else if (type == 0x06) {
 					var o = new Buf();
 					Done(o, TokDone, DoneAttn, 0, 0);
@@ -350,6 +352,36 @@ class Session
 			return;
 		}
 		Execute(sql ?? "", pars, true);
+	}
+
+	// A transaction manager request: begins (5), commits (7) or rolls back (8) a local transaction
+	// and hands on its descriptor (this session's id) in an ENVCHANGE 8, 9 or 10.
+	void Transaction(byte[] d)
+	{
+		int type = BitConverter.ToUInt16(d, BitConverter.ToInt32(d, 0));
+		string sql = type == 5 ? "BEGIN" : type == 7 ? "COMMIT" : type == 8 ? "ROLLBACK" : null;
+		var o = new Buf();
+		try {
+			using var cmd = new NpgsqlCommand(sql ?? throw new NotSupportedException("Unsupported transaction request " + type + "."), pg);
+			cmd.ExecuteNonQuery();
+		} catch (Exception e) {
+			WriteError(o, e);
+			Done(o, TokDone, DoneError, 0, 0);
+			Rollback();
+			Send(o);
+			return;
+		}
+		var b = new Buf();
+		b.B(type == 5 ? 8 : type + 2);
+		if (type != 5)
+			b.B(0);	// no new descriptor
+		b.B(8);
+		b.I64(spid);
+		if (type == 5)
+			b.B(0);	// no old one
+		o.Token(0xE3, b);
+		Done(o, TokDone, 0, 0, 0);
+		Send(o);
 	}
 
 	// Reads TYPE_INFO and the value of one RPC parameter; returns its text for PostgreSQL, or null.
